@@ -1367,7 +1367,7 @@ namespace obnoVio
                             // A game tile reads its picture from Games\<GameName>\<GameIco>.
                             // WebGameSave writes "GameIco.jpg" into that folder and stores the
                             // same name in the row.
-                            Bitmap bmp = MakeRice(System.Windows.Forms.Application.StartupPath + @"\Games\" + dr["GameName"].ToString() + @"\" + dr["GameIco"].ToString(), 10);
+                            Bitmap bmp = MakeRice(System.Windows.Forms.Application.StartupPath + "/Games/" + dr["GameName"].ToString() + "/" + dr["GameIco"].ToString(), 10);
                             ImgList.Images.Add((Image)bmp);//添加图片
                             s[i] = (dr["GameName"].ToString());//赋值
                             t[i] = (dr["ID"].ToString());//赋值
@@ -1384,13 +1384,13 @@ namespace obnoVio
                     ImgList.ColorDepth = ColorDepth.Depth32Bit;
                     if(_Where == "3")
                     { ImgList.ImageSize = new Size(32, 32);//设置图片的大小
-                        ImgList.Images.Add(Image.FromFile(Application.StartupPath + @"\Skin\DefaultSkin\MoveSoftware.png"));//添加图片
+                        ImgList.Images.Add(Image.FromFile(Application.StartupPath + "/Skin/DefaultSkin/MoveSoftware.png"));//添加图片
                         s[i] = ("添加本地游戏");//赋值
                         t[i] = ("添加本地游戏");//赋值
                     }
                     else{ 
                         ImgList.ImageSize = new Size(72, 72);//设置图片的大小
-                        ImgList.Images.Add(Image.FromFile(Application.StartupPath + @"\Skin\DefaultSkin\MoveGame.png"));//添加图片
+                        ImgList.Images.Add(Image.FromFile(Application.StartupPath + "/Skin/DefaultSkin/MoveGame.png"));//添加图片
                         s[i] = ("更多游戏");//赋值
                         t[i] = ("更多游戏");//赋值
                     }
@@ -2008,7 +2008,7 @@ namespace obnoVio
                 PageDateBaseMain();
                 WebGames _Games = new WebGames();
                 WebGamesInfo _GamesInfo = new WebGamesInfo(_Games.MainInfo);
-                _GamesInfo(GameName,GameSwf, GameWebUrl, GameContact, GameContact);
+                _GamesInfo(GameName,GameSwf, GameWebUrl, GameContact, GameMoney);
                 _Games.Show();
                 e.Cancel = true;
             }
@@ -2157,7 +2157,7 @@ namespace obnoVio
                    
                     WebGames _Games = new WebGames();
                     WebGamesInfo _GamesInfo = new WebGamesInfo(_Games.MainInfo);
-                    _GamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameContact);
+                    _GamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameMoney);
                     _Games.Show();
                     e.Cancel = true;
                 }
@@ -2348,7 +2348,7 @@ namespace obnoVio
                         {
                             WebGames _Games = new WebGames();
                             WebGamesInfo _GamesInfo = new WebGamesInfo(_Games.MainInfo);
-                            _GamesInfo(GameName,GameSwf, GameWebUrl, GameContact, GameContact);
+                            _GamesInfo(GameName,GameSwf, GameWebUrl, GameContact, GameMoney);
                             _Games.Show();
                         }
                         else
