@@ -56,7 +56,15 @@ public class AppFixture
             if (Main == null) return;
             // Message boxes would block: each is closed as it shows, its text kept.
             System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 };
-            boxes.Tick += delegate { OnForm("MessageBoxForm", f => { lock (Messages) Messages.Add((string)Get(f, "msgbox_text")); f.Close(); }); };
+            boxes.Tick += delegate
+            {
+                foreach (Form f in Forms())
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    lock (Messages) Messages.Add((string)Get(f, "msgbox_text"));
+                    f.Close();
+                }
+            };
             boxes.Start();
             Application.Run(Main);
         });
@@ -65,12 +73,6 @@ public class AppFixture
         ui.Start();
         ready.Wait();
         if (error != null) throw error;
-    }
-
-    private static void OnForm(string typeName, Action<Form> action)
-    {
-        foreach (Form f in Forms())
-            if (f.GetType().Name == typeName) action(f);
     }
 
     public static Form[] Forms()

@@ -27,12 +27,11 @@ namespace FrameWork
             foreach (string line in File.ReadAllLines(_Path))
             {
                 string _Line = line.Trim();
-                if (_Line.StartsWith("[") && _Line.EndsWith("]"))
+                if (SectionOf(_Line) != null)
                 {
-                    _Section = _Line.Substring(1, _Line.Length - 2).Trim();
+                    _Section = SectionOf(_Line);
                 }
-                else if (_Line.IndexOf('=') > 0 && string.Equals(_Section, section, StringComparison.OrdinalIgnoreCase)
-                    && string.Equals(_Line.Substring(0, _Line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                else if (Same(_Section, section) && IsKey(_Line, key))
                 {
                     return _Line.Substring(_Line.IndexOf('=') + 1).Trim();
                 }
@@ -49,17 +48,17 @@ namespace FrameWork
             for (int i = 0; i < lines.Count; i++)
             {
                 string _Line = lines[i].Trim();
-                if (_Line.StartsWith("[") && _Line.EndsWith("]"))
+                if (SectionOf(_Line) != null)
                 {
-                    _Section = _Line.Substring(1, _Line.Length - 2).Trim();
-                    if (string.Equals(_Section, section, StringComparison.OrdinalIgnoreCase))
+                    _Section = SectionOf(_Line);
+                    if (Same(_Section, section))
                     {
                         _End = i + 1;
                     }
                 }
-                else if (string.Equals(_Section, section, StringComparison.OrdinalIgnoreCase))
+                else if (Same(_Section, section))
                 {
-                    if (_Line.IndexOf('=') > 0 && string.Equals(_Line.Substring(0, _Line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    if (IsKey(_Line, key))
                     {
                         lines[i] = key + "=" + value;
                         File.WriteAllLines(_Path, lines.ToArray());
@@ -78,6 +77,23 @@ namespace FrameWork
             }
             lines.Insert(_End, key + "=" + value);
             File.WriteAllLines(_Path, lines.ToArray());
+        }
+
+        //"[节]" 行的节名，其他行为 null
+        private static string SectionOf(string line)
+        {
+            return line.StartsWith("[") && line.EndsWith("]") ? line.Substring(1, line.Length - 2).Trim() : null;
+        }
+
+        //"键=值" 行的键是否为 key
+        private static bool IsKey(string line, string key)
+        {
+            return line.IndexOf('=') > 0 && Same(line.Substring(0, line.IndexOf('=')).Trim(), key);
+        }
+
+        private static bool Same(string a, string b)
+        {
+            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace obnoVio
         //游戏目录下的文件
         private string GameFile(string name)
         {
-            return Path.Combine(Path.Combine(Path.Combine(Application.StartupPath, "Games"), _GameName), name);
+            return Path.Combine(Application.StartupPath, "Games", _GameName, name);
         }
 
         private void Games_Load(object sender, EventArgs e)

@@ -103,7 +103,7 @@ namespace obnoVio
         private void frmDown_Shown(object sender, EventArgs e)
         {
             this.Text = "下载游戏 - " + _GameName;
-            _GameDir = Path.Combine(Path.Combine(Application.StartupPath, "Games"), _GameName);
+            _GameDir = Path.Combine(Application.StartupPath, "Games", _GameName);
             Directory.CreateDirectory(_GameDir);
             _Files = new string[] { _GameSwf, _GameIco, _Introduction };
             DownNext();
