@@ -160,14 +160,27 @@ public class AppFixture
         return o == null ? null : o.ToString();
     }
 
-    /// <summary>A local program: a script that records that it ran.</summary>
+    /// <summary>A local program: a script that records each run's arguments in a line of its ".ran" file.</summary>
     public string Program(string name)
     {
         string path = Path.Combine(Dir, "apps/" + name + ".exe");
         Directory.CreateDirectory(Path.GetDirectoryName(path));
-        File.WriteAllText(path, "#!/bin/sh\ntouch \"$0.ran\"\n");
+        File.WriteAllText(path, "#!/bin/sh\necho \"$*\" >> \"$0.ran\"\n");
         Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
         return path;
+    }
+
+    /// <summary>
+    /// Mono keeps a window's X11 state cached until a window manager changes _NET_WM_STATE. Under
+    /// xvfb-run there is none, so a window hidden and minimized still reads Normal. The cache is
+    /// dropped so that the form reads the state it was given, as it does on Windows.
+    /// </summary>
+    public void ForgetWindowState()
+    {
+        Type hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd");
+        if (hwnd == null) return;
+        Ui(() => hwnd.GetField("cached_window_state", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .SetValue(hwnd.GetMethod("ObjectFromHandle").Invoke(null, new object[] { Main.Handle }), (FormWindowState)(-1)));
     }
 
     public static bool WaitFor(Func<bool> done, int ms = 10000)

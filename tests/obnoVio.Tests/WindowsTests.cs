@@ -1,11 +1,12 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using FrameWork;
 using obnoVio;
 using Xunit;
 
-/// <summary>The windows frmMain opens: games, the download dialog, the settings.</summary>
+/// <summary>The main window's chrome, tray and portal, and the windows it opens: games, the download dialog, settings, about, login.</summary>
 [Collection("app")]
 public class WindowsTests
 {
@@ -20,6 +21,33 @@ public class WindowsTests
     private Form Open(string name)
     {
         return app.Ui(() => Application.OpenForms[name]);
+    }
+
+    /// <summary>A modal dialog is acted on once it shows, as a user would.</summary>
+    private void WhenShown(string name, Action<Form> act)
+    {
+        app.Ui(() =>
+        {
+            Timer wait = new Timer { Interval = 100 };
+            wait.Tick += delegate
+            {
+                Form f = Application.OpenForms[name];
+                if (f == null) return;
+                wait.Stop();
+                act(f);
+            };
+            wait.Start();
+        });
+    }
+
+    private static void Handler(Form form, string name, object sender, EventArgs e)
+    {
+        form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+    }
+
+    private bool Shown(string control)
+    {
+        return app.Ui(() => ((Control)app.Get(control)).Visible);
     }
 
     [Fact]
@@ -90,23 +118,11 @@ public class WindowsTests
     public void SettingsWriteTheIniThatTheHotkeyIsRegisteredFrom()
     {
         int before = (int)app.Get("_Hotkey");
-        // The dialog is modal: it is filled in once it shows, as a user would.
-        Timer fill = null;
-        app.Ui(() =>
+        WhenShown("Install", install =>
         {
-            fill = new Timer { Interval = 100 };
-            fill.Tick += delegate
-            {
-                Form install = Application.OpenForms["Install"];
-                if (install == null) return;
-                fill.Stop();
-                Control key = install.Controls["Txt_HotKey"];
-                typeof(Install).GetMethod("Txt_HotKey_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(install, new object[] { key, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.F5) });
-                ((CheckBox)install.Controls["Chk_UpLoad"]).Checked = true;
-                ((Button)install.Controls["Btn_OK"]).PerformClick();
-            };
-            fill.Start();
+            Handler(install, "Txt_HotKey_KeyDown", install.Controls["Txt_HotKey"], new KeyEventArgs(Keys.Control | Keys.Shift | Keys.F5));
+            ((CheckBox)install.Controls["Chk_UpLoad"]).Checked = true;
+            ((Button)install.Controls["Btn_OK"]).PerformClick();
         });
         app.Click("设置ToolStripMenuItem1_Click");
 
@@ -117,5 +133,86 @@ public class WindowsTests
         Assert.Equal(Keys.F5, Hotkey._Kyes("F5"));
         Assert.Equal(KeyFlags.MOD_CONTROL | KeyFlags.MOD_SHIFT, Hotkey._KeyFlags("Ctrl+Shift+F5".Split('+')));
         ini.WriteValue("Install", "UpLoad", "0");
+    }
+
+    [Fact]
+    public void AboutShowsTheNameTheVersionAndTheSite()
+    {
+        string[] shown = null;
+        WhenShown("About", about =>
+        {
+            shown = new[] { about.Controls["Lab_Name"].Text, about.Controls["Lab_Version"].Text, about.Controls["Link_Http"].Text };
+            about.Close();
+        });
+        app.Click("关于365ToolStripMenuItem_Click");
+        Assert.Equal(new[] { Common.GameUserName, "版本：" + Application.ProductVersion, Common.GameHttp }, shown);
+    }
+
+    [Fact]
+    public void LoginAnswersOkOnlyOnceItsPageNavigatesAway()
+    {
+        DialogResult onLoginPage = DialogResult.OK;
+        WhenShown("Login", login =>
+        {
+            Handler(login, "WB_Login_Navigated", login, new WebBrowserNavigatedEventArgs(new Uri(Url.LoginGame)));
+            onLoginPage = login.DialogResult;
+            Handler(login, "WB_Login_Navigated", login, new WebBrowserNavigatedEventArgs(new Uri(Url.MainGame)));
+        });
+        // As frmMain opens it for a type 8 link.
+        Assert.Equal(DialogResult.OK, app.Ui(() => { using (Login login = new Login()) return login.ShowDialog(app.Main); }));
+        Assert.Equal(DialogResult.None, onLoginPage);
+    }
+
+    [Fact]
+    public void TrayDoubleClickHidesTheWindowAndShowsItAgain()
+    {
+        app.Click("frmIco_DoubleClick");
+        Assert.False(app.Ui(() => app.Main.Visible));
+        app.ForgetWindowState();
+        app.Click("frmIco_DoubleClick");
+        Assert.True(app.Ui(() => app.Main.Visible && app.Main.WindowState == FormWindowState.Normal));
+    }
+
+    [Fact]
+    public void ChromeMinimizesToTheTrayAndSwitchesTabs()
+    {
+        app.Click("Pic_Minimize_Click");
+        Assert.False(app.Ui(() => app.Main.Visible));
+        app.ForgetWindowState();
+        app.Click("frmIco_DoubleClick");
+
+        app.Click("Pic_Tab_Game_Click");
+        Assert.True(Shown("obnovioPan_Tab_Game"));
+        Assert.False(Shown("Pan_Tab_Me"));
+        // The window tab opens for a game page or an introduction.
+        app.Call("Pan_Win");
+        Assert.True(Shown("Pan_Tab_Win"));
+        app.Click("Pic_Win_Close_Click");
+        Assert.True(Shown("obnovioPan_Tab_Game"));
+        Assert.False(Shown("Pan_Tab_Win"));
+        Assert.False(Shown("obnovioPic_Tab_Win"));
+        app.Click("Pic_Tab_Me_Click");
+        Assert.True(Shown("Pan_Tab_Me"));
+        Assert.False(Shown("obnovioPan_Tab_Game"));
+    }
+
+    [Fact]
+    public void PortalCategoriesLeaveOnlyTheLastOneSelected()
+    {
+        app.Click("Button_RM_Click");
+        app.Click("Pic_DJ_Click");
+        Assert.Equal(0, (int)app.Get("Button_RM_i"));
+        Assert.Equal(1, (int)app.Get("Pic_DJ_i"));
+    }
+
+    [Fact]
+    public void SearchAsksForAKeywordUntilOneIsGiven()
+    {
+        foreach (string text in new[] { "搜索您想玩的游戏名称...", "  ", "game" })
+        {
+            app.Ui(() => ((TextBox)app.Get("Txt_Seach")).Text = text);
+            app.Click("Pic_Seach_Click");
+        }
+        lock (app.Messages) Assert.Equal(new[] { "  请输入您要搜索的内容？  ", "  请输入您要搜索的内容？  " }, app.Messages);
     }
 }
