@@ -27,9 +27,10 @@ namespace FrameWork
             foreach (string line in File.ReadAllLines(_Path))
             {
                 string _Line = line.Trim();
-                if (SectionOf(_Line) != null)
+                string _Name = SectionOf(_Line);
+                if (_Name != null)
                 {
-                    _Section = SectionOf(_Line);
+                    _Section = _Name;
                 }
                 else if (Same(_Section, section) && IsKey(_Line, key))
                 {
@@ -48,9 +49,10 @@ namespace FrameWork
             for (int i = 0; i < lines.Count; i++)
             {
                 string _Line = lines[i].Trim();
-                if (SectionOf(_Line) != null)
+                string _Name = SectionOf(_Line);
+                if (_Name != null)
                 {
-                    _Section = SectionOf(_Line);
+                    _Section = _Name;
                     if (Same(_Section, section))
                     {
                         _End = i + 1;
