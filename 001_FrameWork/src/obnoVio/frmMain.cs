@@ -2872,6 +2872,7 @@ namespace obnoVio
                 const int CutSpace = 0;
                 Image ImageBitmap = Image.FromFile(Filename);
                 Bitmap bmp = new Bitmap(ImageBitmap, ImageBitmap.Width, ImageBitmap.Height);
+                ImageBitmap.Dispose();
                 Graphics newGraphics = Graphics.FromImage(bmp);
                 Brush thisBrush = new SolidBrush(Color.Red);
                 for (int angleValue = 0; angleValue < 4; angleValue++)
