@@ -1342,7 +1342,7 @@ namespace obnoVio
                
                     
                 OleDbDataReader dr;
-                    dr = OleDbHelper.ExecuteReader(OleDbHelper.ConnectionString, CommandType.Text, sql);
+                    using (dr = OleDbHelper.ExecuteReader(OleDbHelper.ConnectionString, CommandType.Text, sql))
                     while (dr.Read())
                     {
                         if (_Where == "3")
