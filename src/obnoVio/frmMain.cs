@@ -26,9 +26,9 @@ namespace obnoVio
     {
         #region Windows 窗体设计器生成的代码
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.PictureBox obnovioPic_Minimize;
-        private System.Windows.Forms.PictureBox obnovioPic_Menu;
-        private System.Windows.Forms.PictureBox obnovioPic_Close;
+        private System.Windows.Forms.PictureBox Pic_Minimize;
+        private System.Windows.Forms.PictureBox Pic_Menu;
+        private System.Windows.Forms.PictureBox Pic_Close;
         private System.Windows.Forms.ContextMenuStrip Pic_Menu_Cms;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
@@ -37,12 +37,12 @@ namespace obnoVio
         private System.Windows.Forms.ToolStripMenuItem 关于365ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem 退出游戏ToolStripMenuItem;
-        private System.Windows.Forms.PictureBox obnovioPic_Tab_Me;
-        private System.Windows.Forms.PictureBox obnovioPic_Tab_Game;
+        private System.Windows.Forms.PictureBox Pic_Tab_Me;
+        private System.Windows.Forms.PictureBox Pic_Tab_Game;
         private System.Windows.Forms.Panel Pan_Tab_Me;
-        private System.Windows.Forms.Panel obnovioPan_Tab_Game;
-        private System.Windows.Forms.PictureBox obnovioButton_RM;
-        private System.Windows.Forms.PictureBox obnovioPic_MinGame;
+        private System.Windows.Forms.Panel Pan_Tab_Game;
+        private System.Windows.Forms.PictureBox Button_RM;
+        private System.Windows.Forms.PictureBox Pic_MinGame;
         private System.Windows.Forms.WebBrowser WB_Game;
         private System.Windows.Forms.Panel Pan_Tab_Win;
         private System.Windows.Forms.WebBrowser WB_Win;
@@ -54,21 +54,21 @@ namespace obnoVio
         private System.Windows.Forms.ToolStripMenuItem 运行游戏ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem 删除游戏ToolStripMenuItem;
         private System.Windows.Forms.WebBrowser WB_Main;
-        private System.Windows.Forms.Label obnovioListPage;
-        private System.Windows.Forms.Label obnovioprevPage;
-        private System.Windows.Forms.Label obnovioEndPage;
-        private System.Windows.Forms.Label obnovionextPage;
+        private System.Windows.Forms.Label ListPage;
+        private System.Windows.Forms.Label prevPage;
+        private System.Windows.Forms.Label EndPage;
+        private System.Windows.Forms.Label nextPage;
         private System.Windows.Forms.TextBox Txt_Seach;
-        private System.Windows.Forms.PictureBox obnovioPic_DJ;
-        private System.Windows.Forms.PictureBox obnovioPic_WL;
-        private System.Windows.Forms.PictureBox obnovioPic_WY;
-        private System.Windows.Forms.PictureBox obnovioPic_ZT;
-        private System.Windows.Forms.PictureBox obnovioPic_Seach;
+        private System.Windows.Forms.PictureBox Pic_DJ;
+        private System.Windows.Forms.PictureBox Pic_WL;
+        private System.Windows.Forms.PictureBox Pic_WY;
+        private System.Windows.Forms.PictureBox Pic_ZT;
+        private System.Windows.Forms.PictureBox Pic_Seach;
         private System.Windows.Forms.ToolTip ToolText;
         private System.Windows.Forms.Timer Timer;
         private System.Windows.Forms.ToolStripMenuItem 打开目录toolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.PictureBox obnovioPic_Tab_Win;
+        private System.Windows.Forms.PictureBox Pic_Tab_Win;
         private System.Windows.Forms.PictureBox Pic_Win_Close;
         private System.Windows.Forms.PictureBox Pic_ICO;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
@@ -88,8 +88,8 @@ namespace obnoVio
         private System.Windows.Forms.Label Txt_Loading;
         private System.Windows.Forms.PictureBox Pic_Loading;
         private System.Windows.Forms.Timer TimerLabel;
-        private System.Windows.Forms.PictureBox obnovioPic_Me_All;
-        private System.Windows.Forms.PictureBox obnovioPic_Me_Per;
+        private System.Windows.Forms.PictureBox Pic_Me_All;
+        private System.Windows.Forms.PictureBox Pic_Me_Per;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripMenuItem 收藏游戏ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 删除收藏ToolStripMenuItem;
@@ -132,13 +132,13 @@ namespace obnoVio
             this.Pan_AppBox = new System.Windows.Forms.Panel();
             this.Pic_Me_AppBox = new System.Windows.Forms.PictureBox();
             this.Pic_AppBox_Close = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Me_Per = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Me_All = new System.Windows.Forms.PictureBox();
+            this.Pic_Me_Per = new System.Windows.Forms.PictureBox();
+            this.Pic_Me_All = new System.Windows.Forms.PictureBox();
             this.Pic_AppBox = new System.Windows.Forms.PictureBox();
-            this.obnovioEndPage = new System.Windows.Forms.Label();
-            this.obnovionextPage = new System.Windows.Forms.Label();
-            this.obnovioprevPage = new System.Windows.Forms.Label();
-            this.obnovioListPage = new System.Windows.Forms.Label();
+            this.EndPage = new System.Windows.Forms.Label();
+            this.nextPage = new System.Windows.Forms.Label();
+            this.prevPage = new System.Windows.Forms.Label();
+            this.ListPage = new System.Windows.Forms.Label();
             this.WB_Main = new System.Windows.Forms.WebBrowser();
             this.LsView = new System.Windows.Forms.ListView();
             this.Ls_Menu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -160,26 +160,26 @@ namespace obnoVio
             this.frmIco = new System.Windows.Forms.NotifyIcon(this.components);
             this.ImgList = new System.Windows.Forms.ImageList(this.components);
             this.ToolText = new System.Windows.Forms.ToolTip(this.components);
-            this.obnovioPic_Close = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Menu = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Minimize = new System.Windows.Forms.PictureBox();
+            this.Pic_Close = new System.Windows.Forms.PictureBox();
+            this.Pic_Menu = new System.Windows.Forms.PictureBox();
+            this.Pic_Minimize = new System.Windows.Forms.PictureBox();
             this.Timer = new System.Windows.Forms.Timer(this.components);
-            this.obnovioPan_Tab_Game = new System.Windows.Forms.Panel();
+            this.Pan_Tab_Game = new System.Windows.Forms.Panel();
             this.Btn_Seach = new System.Windows.Forms.Button();
-            this.obnovioPic_Seach = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_ZT = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_WY = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_WL = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_DJ = new System.Windows.Forms.PictureBox();
+            this.Pic_Seach = new System.Windows.Forms.PictureBox();
+            this.Pic_ZT = new System.Windows.Forms.PictureBox();
+            this.Pic_WY = new System.Windows.Forms.PictureBox();
+            this.Pic_WL = new System.Windows.Forms.PictureBox();
+            this.Pic_DJ = new System.Windows.Forms.PictureBox();
             this.Txt_Seach = new System.Windows.Forms.TextBox();
-            this.obnovioPic_MinGame = new System.Windows.Forms.PictureBox();
-            this.obnovioButton_RM = new System.Windows.Forms.PictureBox();
+            this.Pic_MinGame = new System.Windows.Forms.PictureBox();
+            this.Button_RM = new System.Windows.Forms.PictureBox();
             this.WB_Game = new System.Windows.Forms.WebBrowser();
             this.Pic_Win_Close = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Tab_Win = new System.Windows.Forms.PictureBox();
+            this.Pic_Tab_Win = new System.Windows.Forms.PictureBox();
             this.Pic_ICO = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Tab_Game = new System.Windows.Forms.PictureBox();
-            this.obnovioPic_Tab_Me = new System.Windows.Forms.PictureBox();
+            this.Pic_Tab_Game = new System.Windows.Forms.PictureBox();
+            this.Pic_Tab_Me = new System.Windows.Forms.PictureBox();
             this.设置ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.退出游戏ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -195,27 +195,27 @@ namespace obnoVio
             this.Pan_AppBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_AppBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_AppBox_Close)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Me_Per)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Me_All)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_Per)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_All)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_AppBox)).BeginInit();
             this.Ls_Menu.SuspendLayout();
             this.Pan_Tab_Win.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Close)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Menu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Minimize)).BeginInit();
-            this.obnovioPan_Tab_Game.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Seach)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_ZT)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_WY)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_WL)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_DJ)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_MinGame)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioButton_RM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Close)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Menu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Minimize)).BeginInit();
+            this.Pan_Tab_Game.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Seach)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_ZT)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_WY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_WL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_DJ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_MinGame)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Button_RM)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Win_Close)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Win)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Win)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_ICO)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Game)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Me)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Game)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Me)).BeginInit();
             this.Pan_GameLabel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Loading)).BeginInit();
             this.AppBox_Menu.SuspendLayout();
@@ -316,10 +316,10 @@ namespace obnoVio
             this.Pan_Tab_Me.BackColor = System.Drawing.Color.Transparent;
             this.Pan_Tab_Me.Controls.Add(this.Pan_AppBox);
             this.Pan_Tab_Me.Controls.Add(this.Pic_AppBox);
-            this.Pan_Tab_Me.Controls.Add(this.obnovioEndPage);
-            this.Pan_Tab_Me.Controls.Add(this.obnovionextPage);
-            this.Pan_Tab_Me.Controls.Add(this.obnovioprevPage);
-            this.Pan_Tab_Me.Controls.Add(this.obnovioListPage);
+            this.Pan_Tab_Me.Controls.Add(this.EndPage);
+            this.Pan_Tab_Me.Controls.Add(this.nextPage);
+            this.Pan_Tab_Me.Controls.Add(this.prevPage);
+            this.Pan_Tab_Me.Controls.Add(this.ListPage);
             this.Pan_Tab_Me.Controls.Add(this.WB_Main);
             this.Pan_Tab_Me.Controls.Add(this.LsView);
             this.Pan_Tab_Me.Location = new System.Drawing.Point(4, 33);
@@ -334,8 +334,8 @@ namespace obnoVio
             this.Pan_AppBox.BackColor = System.Drawing.Color.Transparent;
             this.Pan_AppBox.Controls.Add(this.Pic_Me_AppBox);
             this.Pan_AppBox.Controls.Add(this.Pic_AppBox_Close);
-            this.Pan_AppBox.Controls.Add(this.obnovioPic_Me_Per);
-            this.Pan_AppBox.Controls.Add(this.obnovioPic_Me_All);
+            this.Pan_AppBox.Controls.Add(this.Pic_Me_Per);
+            this.Pan_AppBox.Controls.Add(this.Pic_Me_All);
             this.Pan_AppBox.Location = new System.Drawing.Point(42, 446);
             this.Pan_AppBox.Name = "Pan_AppBox";
             this.Pan_AppBox.Size = new System.Drawing.Size(306, 93);
@@ -368,33 +368,33 @@ namespace obnoVio
             this.Pic_AppBox_Close.Click += new System.EventHandler(this.Pic_AppBox_Close_Click);
             this.Pic_AppBox_Close.MouseEnter += new System.EventHandler(this.Pic_AppBox_Close_MouseEnter);
             // 
-            // obnovioPic_Me_Per
+            // Pic_Me_Per
             // 
-            this.obnovioPic_Me_Per.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Me_Per.Location = new System.Drawing.Point(119, 47);
-            this.obnovioPic_Me_Per.Name = "obnovioPic_Me_Per";
-            this.obnovioPic_Me_Per.Size = new System.Drawing.Size(69, 87);
-            this.obnovioPic_Me_Per.TabIndex = 7;
-            this.obnovioPic_Me_Per.TabStop = false;
-            this.ToolText.SetToolTip(this.obnovioPic_Me_Per, "收藏的游戏");
-            this.obnovioPic_Me_Per.Visible = false;
-            this.obnovioPic_Me_Per.MouseLeave += new System.EventHandler(this.Pic_Me_Per_MouseLeave);
-            this.obnovioPic_Me_Per.Click += new System.EventHandler(this.Pic_Me_Per_Click);
-            this.obnovioPic_Me_Per.MouseEnter += new System.EventHandler(this.Pic_Me_Per_MouseEnter);
+            this.Pic_Me_Per.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Me_Per.Location = new System.Drawing.Point(119, 47);
+            this.Pic_Me_Per.Name = "Pic_Me_Per";
+            this.Pic_Me_Per.Size = new System.Drawing.Size(69, 87);
+            this.Pic_Me_Per.TabIndex = 7;
+            this.Pic_Me_Per.TabStop = false;
+            this.ToolText.SetToolTip(this.Pic_Me_Per, "收藏的游戏");
+            this.Pic_Me_Per.Visible = false;
+            this.Pic_Me_Per.MouseLeave += new System.EventHandler(this.Pic_Me_Per_MouseLeave);
+            this.Pic_Me_Per.Click += new System.EventHandler(this.Pic_Me_Per_Click);
+            this.Pic_Me_Per.MouseEnter += new System.EventHandler(this.Pic_Me_Per_MouseEnter);
             // 
-            // obnovioPic_Me_All
+            // Pic_Me_All
             // 
-            this.obnovioPic_Me_All.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Me_All.Location = new System.Drawing.Point(26, 47);
-            this.obnovioPic_Me_All.Name = "obnovioPic_Me_All";
-            this.obnovioPic_Me_All.Size = new System.Drawing.Size(69, 87);
-            this.obnovioPic_Me_All.TabIndex = 6;
-            this.obnovioPic_Me_All.TabStop = false;
-            this.ToolText.SetToolTip(this.obnovioPic_Me_All, "全部游戏");
-            this.obnovioPic_Me_All.Visible = false;
-            this.obnovioPic_Me_All.MouseLeave += new System.EventHandler(this.Pic_Me_All_MouseLeave);
-            this.obnovioPic_Me_All.Click += new System.EventHandler(this.Pic_Me_All_Click);
-            this.obnovioPic_Me_All.MouseEnter += new System.EventHandler(this.Pic_Me_All_MouseEnter);
+            this.Pic_Me_All.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Me_All.Location = new System.Drawing.Point(26, 47);
+            this.Pic_Me_All.Name = "Pic_Me_All";
+            this.Pic_Me_All.Size = new System.Drawing.Size(69, 87);
+            this.Pic_Me_All.TabIndex = 6;
+            this.Pic_Me_All.TabStop = false;
+            this.ToolText.SetToolTip(this.Pic_Me_All, "全部游戏");
+            this.Pic_Me_All.Visible = false;
+            this.Pic_Me_All.MouseLeave += new System.EventHandler(this.Pic_Me_All_MouseLeave);
+            this.Pic_Me_All.Click += new System.EventHandler(this.Pic_Me_All_Click);
+            this.Pic_Me_All.MouseEnter += new System.EventHandler(this.Pic_Me_All_MouseEnter);
             // 
             // Pic_AppBox
             // 
@@ -409,57 +409,57 @@ namespace obnoVio
             this.Pic_AppBox.Click += new System.EventHandler(this.Pic_AppBox_Click);
             this.Pic_AppBox.MouseEnter += new System.EventHandler(this.Pic_AppBox_MouseEnter);
             // 
-            // obnovioEndPage
+            // EndPage
             // 
-            this.obnovioEndPage.AutoSize = true;
-            this.obnovioEndPage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioEndPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.obnovioEndPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
-            this.obnovioEndPage.Location = new System.Drawing.Point(423, 427);
-            this.obnovioEndPage.Name = "obnovioEndPage";
-            this.obnovioEndPage.Size = new System.Drawing.Size(23, 11);
-            this.obnovioEndPage.TabIndex = 5;
-            this.obnovioEndPage.Text = ">>>";
-            this.obnovioEndPage.Click += new System.EventHandler(this.EndPage_Click);
+            this.EndPage.AutoSize = true;
+            this.EndPage.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.EndPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.EndPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
+            this.EndPage.Location = new System.Drawing.Point(423, 427);
+            this.EndPage.Name = "EndPage";
+            this.EndPage.Size = new System.Drawing.Size(23, 11);
+            this.EndPage.TabIndex = 5;
+            this.EndPage.Text = ">>>";
+            this.EndPage.Click += new System.EventHandler(this.EndPage_Click);
             // 
-            // obnovionextPage
+            // nextPage
             // 
-            this.obnovionextPage.AutoSize = true;
-            this.obnovionextPage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovionextPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.obnovionextPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
-            this.obnovionextPage.Location = new System.Drawing.Point(379, 427);
-            this.obnovionextPage.Name = "obnovionextPage";
-            this.obnovionextPage.Size = new System.Drawing.Size(17, 11);
-            this.obnovionextPage.TabIndex = 4;
-            this.obnovionextPage.Text = ">>";
-            this.obnovionextPage.Click += new System.EventHandler(this.nextPage_Click);
+            this.nextPage.AutoSize = true;
+            this.nextPage.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.nextPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.nextPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
+            this.nextPage.Location = new System.Drawing.Point(379, 427);
+            this.nextPage.Name = "nextPage";
+            this.nextPage.Size = new System.Drawing.Size(17, 11);
+            this.nextPage.TabIndex = 4;
+            this.nextPage.Text = ">>";
+            this.nextPage.Click += new System.EventHandler(this.nextPage_Click);
             // 
-            // obnovioprevPage
+            // prevPage
             // 
-            this.obnovioprevPage.AutoSize = true;
-            this.obnovioprevPage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioprevPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.obnovioprevPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
-            this.obnovioprevPage.Location = new System.Drawing.Point(331, 427);
-            this.obnovioprevPage.Name = "obnovioprevPage";
-            this.obnovioprevPage.Size = new System.Drawing.Size(17, 11);
-            this.obnovioprevPage.TabIndex = 3;
-            this.obnovioprevPage.Text = "<<";
-            this.obnovioprevPage.Click += new System.EventHandler(this.prevPage_Click);
+            this.prevPage.AutoSize = true;
+            this.prevPage.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.prevPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.prevPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
+            this.prevPage.Location = new System.Drawing.Point(331, 427);
+            this.prevPage.Name = "prevPage";
+            this.prevPage.Size = new System.Drawing.Size(17, 11);
+            this.prevPage.TabIndex = 3;
+            this.prevPage.Text = "<<";
+            this.prevPage.Click += new System.EventHandler(this.prevPage_Click);
             // 
-            // obnovioListPage
+            // ListPage
             // 
-            this.obnovioListPage.AutoSize = true;
-            this.obnovioListPage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioListPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.obnovioListPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
-            this.obnovioListPage.Location = new System.Drawing.Point(277, 427);
-            this.obnovioListPage.Name = "obnovioListPage";
-            this.obnovioListPage.Size = new System.Drawing.Size(23, 11);
-            this.obnovioListPage.TabIndex = 2;
-            this.obnovioListPage.Text = "<<<";
-            this.obnovioListPage.Click += new System.EventHandler(this.ListPage_Click);
+            this.ListPage.AutoSize = true;
+            this.ListPage.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ListPage.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ListPage.ForeColor = System.Drawing.Color.FromArgb(0, 97, 173);
+            this.ListPage.Location = new System.Drawing.Point(277, 427);
+            this.ListPage.Name = "ListPage";
+            this.ListPage.Size = new System.Drawing.Size(23, 11);
+            this.ListPage.TabIndex = 2;
+            this.ListPage.Text = "<<<";
+            this.ListPage.Click += new System.EventHandler(this.ListPage_Click);
             // 
             // WB_Main
             // 
@@ -617,72 +617,72 @@ namespace obnoVio
             this.ImgList.ImageSize = new System.Drawing.Size(16, 16);
             this.ImgList.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // obnovioPic_Close
+            // Pic_Close
             // 
-            this.obnovioPic_Close.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Close.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Close.Location = new System.Drawing.Point(753, 0);
-            this.obnovioPic_Close.Name = "obnovioPic_Close";
-            this.obnovioPic_Close.Size = new System.Drawing.Size(41, 17);
-            this.obnovioPic_Close.TabIndex = 2;
-            this.obnovioPic_Close.TabStop = false;
-            this.ToolText.SetToolTip(this.obnovioPic_Close, "关闭");
-            this.obnovioPic_Close.MouseLeave += new System.EventHandler(this.Pic_Close_MouseLeave);
-            this.obnovioPic_Close.Click += new System.EventHandler(this.Pic_Close_Click);
-            this.obnovioPic_Close.MouseEnter += new System.EventHandler(this.Pic_Close_MouseEnter);
+            this.Pic_Close.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Close.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Close.Location = new System.Drawing.Point(753, 0);
+            this.Pic_Close.Name = "Pic_Close";
+            this.Pic_Close.Size = new System.Drawing.Size(41, 17);
+            this.Pic_Close.TabIndex = 2;
+            this.Pic_Close.TabStop = false;
+            this.ToolText.SetToolTip(this.Pic_Close, "关闭");
+            this.Pic_Close.MouseLeave += new System.EventHandler(this.Pic_Close_MouseLeave);
+            this.Pic_Close.Click += new System.EventHandler(this.Pic_Close_Click);
+            this.Pic_Close.MouseEnter += new System.EventHandler(this.Pic_Close_MouseEnter);
             // 
-            // obnovioPic_Menu
+            // Pic_Menu
             // 
-            this.obnovioPic_Menu.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Menu.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Menu.Location = new System.Drawing.Point(704, 0);
-            this.obnovioPic_Menu.Name = "obnovioPic_Menu";
-            this.obnovioPic_Menu.Size = new System.Drawing.Size(24, 17);
-            this.obnovioPic_Menu.TabIndex = 1;
-            this.obnovioPic_Menu.TabStop = false;
-            this.ToolText.SetToolTip(this.obnovioPic_Menu, "程序菜单");
-            this.obnovioPic_Menu.MouseLeave += new System.EventHandler(this.Pic_Menu_MouseLeave);
-            this.obnovioPic_Menu.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Pic_Menu_MouseClick);
-            this.obnovioPic_Menu.MouseEnter += new System.EventHandler(this.Pic_Menu_MouseEnter);
+            this.Pic_Menu.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Menu.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Menu.Location = new System.Drawing.Point(704, 0);
+            this.Pic_Menu.Name = "Pic_Menu";
+            this.Pic_Menu.Size = new System.Drawing.Size(24, 17);
+            this.Pic_Menu.TabIndex = 1;
+            this.Pic_Menu.TabStop = false;
+            this.ToolText.SetToolTip(this.Pic_Menu, "程序菜单");
+            this.Pic_Menu.MouseLeave += new System.EventHandler(this.Pic_Menu_MouseLeave);
+            this.Pic_Menu.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Pic_Menu_MouseClick);
+            this.Pic_Menu.MouseEnter += new System.EventHandler(this.Pic_Menu_MouseEnter);
             // 
-            // obnovioPic_Minimize
+            // Pic_Minimize
             // 
-            this.obnovioPic_Minimize.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Minimize.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Minimize.Location = new System.Drawing.Point(729, 0);
-            this.obnovioPic_Minimize.Name = "obnovioPic_Minimize";
-            this.obnovioPic_Minimize.Size = new System.Drawing.Size(23, 17);
-            this.obnovioPic_Minimize.TabIndex = 0;
-            this.obnovioPic_Minimize.TabStop = false;
-            this.obnovioPic_Minimize.Tag = "";
-            this.ToolText.SetToolTip(this.obnovioPic_Minimize, "最小化");
-            this.obnovioPic_Minimize.MouseLeave += new System.EventHandler(this.Pic_Minimize_MouseLeave);
-            this.obnovioPic_Minimize.Click += new System.EventHandler(this.Pic_Minimize_Click);
-            this.obnovioPic_Minimize.MouseEnter += new System.EventHandler(this.Pic_Minimize_MouseEnter);
+            this.Pic_Minimize.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Minimize.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Minimize.Location = new System.Drawing.Point(729, 0);
+            this.Pic_Minimize.Name = "Pic_Minimize";
+            this.Pic_Minimize.Size = new System.Drawing.Size(23, 17);
+            this.Pic_Minimize.TabIndex = 0;
+            this.Pic_Minimize.TabStop = false;
+            this.Pic_Minimize.Tag = "";
+            this.ToolText.SetToolTip(this.Pic_Minimize, "最小化");
+            this.Pic_Minimize.MouseLeave += new System.EventHandler(this.Pic_Minimize_MouseLeave);
+            this.Pic_Minimize.Click += new System.EventHandler(this.Pic_Minimize_Click);
+            this.Pic_Minimize.MouseEnter += new System.EventHandler(this.Pic_Minimize_MouseEnter);
             // 
             // Timer
             // 
             this.Timer.Interval = 10000;
             this.Timer.Tick += new System.EventHandler(this.Timer_Tick);
             // 
-            // obnovioPan_Tab_Game
+            // Pan_Tab_Game
             // 
-            this.obnovioPan_Tab_Game.BackColor = System.Drawing.SystemColors.Control;
-            this.obnovioPan_Tab_Game.Controls.Add(this.Btn_Seach);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_Seach);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_ZT);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_WY);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_WL);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_DJ);
-            this.obnovioPan_Tab_Game.Controls.Add(this.Txt_Seach);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioPic_MinGame);
-            this.obnovioPan_Tab_Game.Controls.Add(this.obnovioButton_RM);
-            this.obnovioPan_Tab_Game.Controls.Add(this.WB_Game);
-            this.obnovioPan_Tab_Game.Location = new System.Drawing.Point(4, 33);
-            this.obnovioPan_Tab_Game.Name = "obnovioPan_Tab_Game";
-            this.obnovioPan_Tab_Game.Size = new System.Drawing.Size(792, 412);
-            this.obnovioPan_Tab_Game.TabIndex = 8;
-            this.obnovioPan_Tab_Game.Visible = false;
+            this.Pan_Tab_Game.BackColor = System.Drawing.SystemColors.Control;
+            this.Pan_Tab_Game.Controls.Add(this.Btn_Seach);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_Seach);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_ZT);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_WY);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_WL);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_DJ);
+            this.Pan_Tab_Game.Controls.Add(this.Txt_Seach);
+            this.Pan_Tab_Game.Controls.Add(this.Pic_MinGame);
+            this.Pan_Tab_Game.Controls.Add(this.Button_RM);
+            this.Pan_Tab_Game.Controls.Add(this.WB_Game);
+            this.Pan_Tab_Game.Location = new System.Drawing.Point(4, 33);
+            this.Pan_Tab_Game.Name = "Pan_Tab_Game";
+            this.Pan_Tab_Game.Size = new System.Drawing.Size(792, 412);
+            this.Pan_Tab_Game.TabIndex = 8;
+            this.Pan_Tab_Game.Visible = false;
             // 
             // Btn_Seach
             // 
@@ -693,72 +693,72 @@ namespace obnoVio
             this.Btn_Seach.UseVisualStyleBackColor = true;
             this.Btn_Seach.Click += new System.EventHandler(this.Pic_Seach_Click);
             // 
-            // obnovioPic_Seach
+            // Pic_Seach
             // 
-            this.obnovioPic_Seach.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Seach.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_Seach.Location = new System.Drawing.Point(757, 13);
-            this.obnovioPic_Seach.Name = "obnovioPic_Seach";
-            this.obnovioPic_Seach.Size = new System.Drawing.Size(29, 23);
-            this.obnovioPic_Seach.TabIndex = 8;
-            this.obnovioPic_Seach.TabStop = false;
-            this.obnovioPic_Seach.MouseLeave += new System.EventHandler(this.Pic_Seach_MouseLeave);
-            this.obnovioPic_Seach.Click += new System.EventHandler(this.Pic_Seach_Click);
-            this.obnovioPic_Seach.MouseEnter += new System.EventHandler(this.Pic_Seach_MouseEnter);
+            this.Pic_Seach.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Seach.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_Seach.Location = new System.Drawing.Point(757, 13);
+            this.Pic_Seach.Name = "Pic_Seach";
+            this.Pic_Seach.Size = new System.Drawing.Size(29, 23);
+            this.Pic_Seach.TabIndex = 8;
+            this.Pic_Seach.TabStop = false;
+            this.Pic_Seach.MouseLeave += new System.EventHandler(this.Pic_Seach_MouseLeave);
+            this.Pic_Seach.Click += new System.EventHandler(this.Pic_Seach_Click);
+            this.Pic_Seach.MouseEnter += new System.EventHandler(this.Pic_Seach_MouseEnter);
             // 
-            // obnovioPic_ZT
+            // Pic_ZT
             // 
-            this.obnovioPic_ZT.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_ZT.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_ZT.Location = new System.Drawing.Point(298, 7);
-            this.obnovioPic_ZT.Name = "obnovioPic_ZT";
-            this.obnovioPic_ZT.Size = new System.Drawing.Size(97, 36);
-            this.obnovioPic_ZT.TabIndex = 7;
-            this.obnovioPic_ZT.TabStop = false;
-            this.obnovioPic_ZT.MouseLeave += new System.EventHandler(this.Pic_ZT_MouseLeave);
-            this.obnovioPic_ZT.Click += new System.EventHandler(this.Pic_ZT_Click);
-            this.obnovioPic_ZT.MouseEnter += new System.EventHandler(this.Pic_ZT_MouseEnter);
+            this.Pic_ZT.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_ZT.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_ZT.Location = new System.Drawing.Point(298, 7);
+            this.Pic_ZT.Name = "Pic_ZT";
+            this.Pic_ZT.Size = new System.Drawing.Size(97, 36);
+            this.Pic_ZT.TabIndex = 7;
+            this.Pic_ZT.TabStop = false;
+            this.Pic_ZT.MouseLeave += new System.EventHandler(this.Pic_ZT_MouseLeave);
+            this.Pic_ZT.Click += new System.EventHandler(this.Pic_ZT_Click);
+            this.Pic_ZT.MouseEnter += new System.EventHandler(this.Pic_ZT_MouseEnter);
             // 
-            // obnovioPic_WY
+            // Pic_WY
             // 
-            this.obnovioPic_WY.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_WY.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_WY.Location = new System.Drawing.Point(102, 7);
-            this.obnovioPic_WY.Name = "obnovioPic_WY";
-            this.obnovioPic_WY.Size = new System.Drawing.Size(97, 36);
-            this.obnovioPic_WY.TabIndex = 6;
-            this.obnovioPic_WY.TabStop = false;
-            this.obnovioPic_WY.MouseLeave += new System.EventHandler(this.Pic_WY_MouseLeave);
-            this.obnovioPic_WY.Click += new System.EventHandler(this.Pic_WY_Click);
-            this.obnovioPic_WY.MouseEnter += new System.EventHandler(this.Pic_WY_MouseEnter);
+            this.Pic_WY.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_WY.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_WY.Location = new System.Drawing.Point(102, 7);
+            this.Pic_WY.Name = "Pic_WY";
+            this.Pic_WY.Size = new System.Drawing.Size(97, 36);
+            this.Pic_WY.TabIndex = 6;
+            this.Pic_WY.TabStop = false;
+            this.Pic_WY.MouseLeave += new System.EventHandler(this.Pic_WY_MouseLeave);
+            this.Pic_WY.Click += new System.EventHandler(this.Pic_WY_Click);
+            this.Pic_WY.MouseEnter += new System.EventHandler(this.Pic_WY_MouseEnter);
             // 
-            // obnovioPic_WL
+            // Pic_WL
             // 
-            this.obnovioPic_WL.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_WL.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_WL.Location = new System.Drawing.Point(494, 7);
-            this.obnovioPic_WL.Name = "obnovioPic_WL";
-            this.obnovioPic_WL.Size = new System.Drawing.Size(97, 36);
-            this.obnovioPic_WL.TabIndex = 5;
-            this.obnovioPic_WL.TabStop = false;
-            this.obnovioPic_WL.Visible = false;
-            this.obnovioPic_WL.MouseLeave += new System.EventHandler(this.Pic_WL_MouseLeave);
-            this.obnovioPic_WL.Click += new System.EventHandler(this.Pic_WL_Click);
-            this.obnovioPic_WL.MouseEnter += new System.EventHandler(this.Pic_WL_MouseEnter);
+            this.Pic_WL.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_WL.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_WL.Location = new System.Drawing.Point(494, 7);
+            this.Pic_WL.Name = "Pic_WL";
+            this.Pic_WL.Size = new System.Drawing.Size(97, 36);
+            this.Pic_WL.TabIndex = 5;
+            this.Pic_WL.TabStop = false;
+            this.Pic_WL.Visible = false;
+            this.Pic_WL.MouseLeave += new System.EventHandler(this.Pic_WL_MouseLeave);
+            this.Pic_WL.Click += new System.EventHandler(this.Pic_WL_Click);
+            this.Pic_WL.MouseEnter += new System.EventHandler(this.Pic_WL_MouseEnter);
             // 
-            // obnovioPic_DJ
+            // Pic_DJ
             // 
-            this.obnovioPic_DJ.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_DJ.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_DJ.Location = new System.Drawing.Point(396, 7);
-            this.obnovioPic_DJ.Name = "obnovioPic_DJ";
-            this.obnovioPic_DJ.Size = new System.Drawing.Size(97, 36);
-            this.obnovioPic_DJ.TabIndex = 4;
-            this.obnovioPic_DJ.TabStop = false;
-            this.obnovioPic_DJ.Visible = false;
-            this.obnovioPic_DJ.MouseLeave += new System.EventHandler(this.Pic_DJ_MouseLeave);
-            this.obnovioPic_DJ.Click += new System.EventHandler(this.Pic_DJ_Click);
-            this.obnovioPic_DJ.MouseEnter += new System.EventHandler(this.Pic_DJ_MouseEnter);
+            this.Pic_DJ.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_DJ.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_DJ.Location = new System.Drawing.Point(396, 7);
+            this.Pic_DJ.Name = "Pic_DJ";
+            this.Pic_DJ.Size = new System.Drawing.Size(97, 36);
+            this.Pic_DJ.TabIndex = 4;
+            this.Pic_DJ.TabStop = false;
+            this.Pic_DJ.Visible = false;
+            this.Pic_DJ.MouseLeave += new System.EventHandler(this.Pic_DJ_MouseLeave);
+            this.Pic_DJ.Click += new System.EventHandler(this.Pic_DJ_Click);
+            this.Pic_DJ.MouseEnter += new System.EventHandler(this.Pic_DJ_MouseEnter);
             // 
             // Txt_Seach
             // 
@@ -771,31 +771,31 @@ namespace obnoVio
             this.Txt_Seach.Text = "搜索您想玩的游戏名称...";
             this.Txt_Seach.Click += new System.EventHandler(this.Txt_Seach_Click);
             // 
-            // obnovioPic_MinGame
+            // Pic_MinGame
             // 
-            this.obnovioPic_MinGame.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_MinGame.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioPic_MinGame.Location = new System.Drawing.Point(200, 7);
-            this.obnovioPic_MinGame.Name = "obnovioPic_MinGame";
-            this.obnovioPic_MinGame.Size = new System.Drawing.Size(97, 36);
-            this.obnovioPic_MinGame.TabIndex = 1;
-            this.obnovioPic_MinGame.TabStop = false;
-            this.obnovioPic_MinGame.MouseLeave += new System.EventHandler(this.Pic_MinGame_MouseLeave);
-            this.obnovioPic_MinGame.Click += new System.EventHandler(this.Pic_MinGame_Click);
-            this.obnovioPic_MinGame.MouseEnter += new System.EventHandler(this.Pic_MinGame_MouseEnter);
+            this.Pic_MinGame.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_MinGame.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Pic_MinGame.Location = new System.Drawing.Point(200, 7);
+            this.Pic_MinGame.Name = "Pic_MinGame";
+            this.Pic_MinGame.Size = new System.Drawing.Size(97, 36);
+            this.Pic_MinGame.TabIndex = 1;
+            this.Pic_MinGame.TabStop = false;
+            this.Pic_MinGame.MouseLeave += new System.EventHandler(this.Pic_MinGame_MouseLeave);
+            this.Pic_MinGame.Click += new System.EventHandler(this.Pic_MinGame_Click);
+            this.Pic_MinGame.MouseEnter += new System.EventHandler(this.Pic_MinGame_MouseEnter);
             // 
-            // obnovioButton_RM
+            // Button_RM
             // 
-            this.obnovioButton_RM.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioButton_RM.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.obnovioButton_RM.Location = new System.Drawing.Point(4, 7);
-            this.obnovioButton_RM.Name = "obnovioButton_RM";
-            this.obnovioButton_RM.Size = new System.Drawing.Size(97, 36);
-            this.obnovioButton_RM.TabIndex = 0;
-            this.obnovioButton_RM.TabStop = false;
-            this.obnovioButton_RM.MouseLeave += new System.EventHandler(this.Button_RM_MouseLeave);
-            this.obnovioButton_RM.Click += new System.EventHandler(this.Button_RM_Click);
-            this.obnovioButton_RM.MouseEnter += new System.EventHandler(this.Button_RM_MouseEnter);
+            this.Button_RM.BackColor = System.Drawing.Color.Transparent;
+            this.Button_RM.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Button_RM.Location = new System.Drawing.Point(4, 7);
+            this.Button_RM.Name = "Button_RM";
+            this.Button_RM.Size = new System.Drawing.Size(97, 36);
+            this.Button_RM.TabIndex = 0;
+            this.Button_RM.TabStop = false;
+            this.Button_RM.MouseLeave += new System.EventHandler(this.Button_RM_MouseLeave);
+            this.Button_RM.Click += new System.EventHandler(this.Button_RM_Click);
+            this.Button_RM.MouseEnter += new System.EventHandler(this.Button_RM_MouseEnter);
             // 
             // WB_Game
             // 
@@ -821,15 +821,15 @@ namespace obnoVio
             this.Pic_Win_Close.Click += new System.EventHandler(this.Pic_Win_Close_Click);
             this.Pic_Win_Close.MouseEnter += new System.EventHandler(this.Pic_Win_Close_MouseEnter);
             // 
-            // obnovioPic_Tab_Win
+            // Pic_Tab_Win
             // 
-            this.obnovioPic_Tab_Win.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Tab_Win.Location = new System.Drawing.Point(283, 8);
-            this.obnovioPic_Tab_Win.Name = "obnovioPic_Tab_Win";
-            this.obnovioPic_Tab_Win.Size = new System.Drawing.Size(122, 25);
-            this.obnovioPic_Tab_Win.TabIndex = 11;
-            this.obnovioPic_Tab_Win.TabStop = false;
-            this.obnovioPic_Tab_Win.Click += new System.EventHandler(this.Pic_Tab_Win_Click);
+            this.Pic_Tab_Win.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Tab_Win.Location = new System.Drawing.Point(283, 8);
+            this.Pic_Tab_Win.Name = "Pic_Tab_Win";
+            this.Pic_Tab_Win.Size = new System.Drawing.Size(122, 25);
+            this.Pic_Tab_Win.TabIndex = 11;
+            this.Pic_Tab_Win.TabStop = false;
+            this.Pic_Tab_Win.Click += new System.EventHandler(this.Pic_Tab_Win_Click);
             // 
             // Pic_ICO
             // 
@@ -840,25 +840,25 @@ namespace obnoVio
             this.Pic_ICO.TabIndex = 12;
             this.Pic_ICO.TabStop = false;
             // 
-            // obnovioPic_Tab_Game
+            // Pic_Tab_Game
             // 
-            this.obnovioPic_Tab_Game.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Tab_Game.Location = new System.Drawing.Point(162, 8);
-            this.obnovioPic_Tab_Game.Name = "obnovioPic_Tab_Game";
-            this.obnovioPic_Tab_Game.Size = new System.Drawing.Size(122, 25);
-            this.obnovioPic_Tab_Game.TabIndex = 5;
-            this.obnovioPic_Tab_Game.TabStop = false;
-            this.obnovioPic_Tab_Game.Click += new System.EventHandler(this.Pic_Tab_Game_Click);
+            this.Pic_Tab_Game.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Tab_Game.Location = new System.Drawing.Point(162, 8);
+            this.Pic_Tab_Game.Name = "Pic_Tab_Game";
+            this.Pic_Tab_Game.Size = new System.Drawing.Size(122, 25);
+            this.Pic_Tab_Game.TabIndex = 5;
+            this.Pic_Tab_Game.TabStop = false;
+            this.Pic_Tab_Game.Click += new System.EventHandler(this.Pic_Tab_Game_Click);
             // 
-            // obnovioPic_Tab_Me
+            // Pic_Tab_Me
             // 
-            this.obnovioPic_Tab_Me.BackColor = System.Drawing.Color.Transparent;
-            this.obnovioPic_Tab_Me.Location = new System.Drawing.Point(41, 8);
-            this.obnovioPic_Tab_Me.Name = "obnovioPic_Tab_Me";
-            this.obnovioPic_Tab_Me.Size = new System.Drawing.Size(122, 25);
-            this.obnovioPic_Tab_Me.TabIndex = 4;
-            this.obnovioPic_Tab_Me.TabStop = false;
-            this.obnovioPic_Tab_Me.Click += new System.EventHandler(this.Pic_Tab_Me_Click);
+            this.Pic_Tab_Me.BackColor = System.Drawing.Color.Transparent;
+            this.Pic_Tab_Me.Location = new System.Drawing.Point(41, 8);
+            this.Pic_Tab_Me.Name = "Pic_Tab_Me";
+            this.Pic_Tab_Me.Size = new System.Drawing.Size(122, 25);
+            this.Pic_Tab_Me.TabIndex = 4;
+            this.Pic_Tab_Me.TabStop = false;
+            this.Pic_Tab_Me.Click += new System.EventHandler(this.Pic_Tab_Me_Click);
             // 
             // 设置ToolStripMenuItem1
             // 
@@ -939,15 +939,15 @@ namespace obnoVio
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 588);
             this.Controls.Add(this.Pan_GameLabel);
-            this.Controls.Add(this.obnovioPan_Tab_Game);
+            this.Controls.Add(this.Pan_Tab_Game);
             this.Controls.Add(this.Pic_Win_Close);
-            this.Controls.Add(this.obnovioPic_Tab_Win);
+            this.Controls.Add(this.Pic_Tab_Win);
             this.Controls.Add(this.Pic_ICO);
-            this.Controls.Add(this.obnovioPic_Tab_Game);
-            this.Controls.Add(this.obnovioPic_Tab_Me);
-            this.Controls.Add(this.obnovioPic_Close);
-            this.Controls.Add(this.obnovioPic_Menu);
-            this.Controls.Add(this.obnovioPic_Minimize);
+            this.Controls.Add(this.Pic_Tab_Game);
+            this.Controls.Add(this.Pic_Tab_Me);
+            this.Controls.Add(this.Pic_Close);
+            this.Controls.Add(this.Pic_Menu);
+            this.Controls.Add(this.Pic_Minimize);
             this.Controls.Add(this.Pan_Tab_Me);
             this.Controls.Add(this.Pan_Tab_Win);
             this.DoubleBuffered = true;
@@ -962,28 +962,28 @@ namespace obnoVio
             this.Pan_AppBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_AppBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_AppBox_Close)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Me_Per)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Me_All)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_Per)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Me_All)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_AppBox)).EndInit();
             this.Ls_Menu.ResumeLayout(false);
             this.Pan_Tab_Win.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Close)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Menu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Minimize)).EndInit();
-            this.obnovioPan_Tab_Game.ResumeLayout(false);
-            this.obnovioPan_Tab_Game.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Seach)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_ZT)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_WY)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_WL)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_DJ)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_MinGame)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioButton_RM)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Close)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Menu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Minimize)).EndInit();
+            this.Pan_Tab_Game.ResumeLayout(false);
+            this.Pan_Tab_Game.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Seach)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_ZT)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_WY)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_WL)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_DJ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_MinGame)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Button_RM)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Win_Close)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Win)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Win)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_ICO)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Game)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.obnovioPic_Tab_Me)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Game)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Pic_Tab_Me)).EndInit();
             this.Pan_GameLabel.ResumeLayout(false);
             this.Pan_GameLabel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Loading)).EndInit();
@@ -1045,7 +1045,7 @@ namespace obnoVio
         /// <summary>
         /// "1" while the AppBox panel is open.
         /// </summary>
-        private string AppBox_obnovio = "0"; //AppBox展开
+        private string AppBox_Open = "0"; //AppBox展开
         public string _returnUrl = "";
         /// <summary>
         /// View selector used by every paging query; see PageDateBaseMain.
@@ -1199,7 +1199,7 @@ namespace obnoVio
             // These sizes and positions override the designer values.
             Pan_Tab_Win.Height = 552;
             Pan_Tab_Me.Height = 552;
-            obnovioPan_Tab_Game.Height = 552;
+            Pan_Tab_Game.Height = 552;
 
 
             LsView.Width = 592;
@@ -1208,10 +1208,10 @@ namespace obnoVio
             WB_Game.Height = 502;
 
             //页数按钮
-            obnovioListPage.Location = new Point(240, 530);
-            obnovioprevPage.Location = new Point(280, 530);
-            obnovionextPage.Location = new Point(320, 530);
-            obnovioEndPage.Location = new Point(360, 530);
+            ListPage.Location = new Point(240, 530);
+            prevPage.Location = new Point(280, 530);
+            nextPage.Location = new Point(320, 530);
+            EndPage.Location = new Point(360, 530);
 
             //载入中的按钮
             Pan_GameLabel.Location = new Point(4, 33);
@@ -1229,7 +1229,7 @@ namespace obnoVio
             Pan_AppBox.Height = 180;
             Pan_AppBox.Location = new Point(7, 337);
             
-            obnovioPic_Tab_Win.Visible = false;
+            Pic_Tab_Win.Visible = false;
 
             WB_Game.Url = new Uri(Url.SmallGame);
             WB_Main.Url = new Uri(Url.MainGame);
@@ -1247,15 +1247,15 @@ namespace obnoVio
             // (4,33), so it lines up with the form behind it.
             Pan_Tab_Me.BackgroundImage = ImgXY.CutImg(Image.FromFile("Skin/DefaultSkin/frmMain_bg.png"), new Rectangle(4, 33, 792, 552));//首页背景
 
-            obnovioPan_Tab_Game.BackgroundImage = Image.FromFile("Skin/DefaultSkin/Pan_Tab_Game_bg.png");//网页游戏背景
+            Pan_Tab_Game.BackgroundImage = Image.FromFile("Skin/DefaultSkin/Pan_Tab_Game_bg.png");//网页游戏背景
 
-            obnovioPic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 81, 122, 25));//首页按钮
-            obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 81, 122, 25));//网页按钮
+            Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 81, 122, 25));//首页按钮
+            Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 81, 122, 25));//网页按钮
 
             Pic_ICO.Image = Image.FromFile("Skin/DefaultSkin/Ico/Logo.png"); //主窗口ico
             Pic_Loading.Image = Image.FromFile("Skin/DefaultSkin/loadingdata.gif"); //首页后面数据载入大图
 
-            obnovioPic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 46, 97, 36));
+            Pic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 46, 97, 36));
 
             
 
@@ -1421,31 +1421,31 @@ namespace obnoVio
             // buttons stay on.
             if (Page <= 0 && PageCount < SumCount)//判断可用页数大于1
             {
-                obnovioListPage.Enabled = false;
-                obnovioprevPage.Enabled = false;
-                obnovionextPage.Enabled = true;
-                obnovioEndPage.Enabled = true;
+                ListPage.Enabled = false;
+                prevPage.Enabled = false;
+                nextPage.Enabled = true;
+                EndPage.Enabled = true;
             }
             else if (Page <= 0 && PageCount >= SumCount)//判断可用页数大于1并且无左页控制
             {
-                obnovioListPage.Enabled = false;
-                obnovioprevPage.Enabled = false;
-                obnovionextPage.Enabled = false;
-                obnovioEndPage.Enabled = false;
+                ListPage.Enabled = false;
+                prevPage.Enabled = false;
+                nextPage.Enabled = false;
+                EndPage.Enabled = false;
             }
             else if ((Page + 1) * PageCount >= SumCount)
             {
-                obnovioListPage.Enabled = true;
-                obnovioprevPage.Enabled = true;
-                obnovionextPage.Enabled = false;
-                obnovioEndPage.Enabled = false;
+                ListPage.Enabled = true;
+                prevPage.Enabled = true;
+                nextPage.Enabled = false;
+                EndPage.Enabled = false;
             }
             else
             {
-                obnovioListPage.Enabled = true;
-                obnovioprevPage.Enabled = true;
-                obnovionextPage.Enabled = true;
-                obnovioEndPage.Enabled = true;
+                ListPage.Enabled = true;
+                prevPage.Enabled = true;
+                nextPage.Enabled = true;
+                EndPage.Enabled = true;
             }
             #endregion
          }
@@ -1578,12 +1578,12 @@ namespace obnoVio
         #region 普通事件
         //设定最小化按钮
         private void Pic_Minimize_MouseEnter(object sender, EventArgs e)
-        {obnovioPic_Minimize.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(25, 20, 23, 17));}
+        {Pic_Minimize.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(25, 20, 23, 17));}
         /// <summary>
         /// Disposes the image cut on enter, so each hover does not leave a bitmap behind.
         /// </summary>
         private void Pic_Minimize_MouseLeave(object sender, EventArgs e)
-        {obnovioPic_Minimize.Image.Dispose();obnovioPic_Minimize.Image = null;}
+        {Pic_Minimize.Image.Dispose();Pic_Minimize.Image = null;}
         /// <summary>
         /// Hiding before minimizing keeps the window off the taskbar. A double-click on the tray
         /// icon brings it back.
@@ -1592,19 +1592,19 @@ namespace obnoVio
         {Hide(); WindowState = FormWindowState.Minimized;}
         //设置菜单按钮
         private void Pic_Menu_MouseEnter(object sender, EventArgs e)
-        {obnovioPic_Menu.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(0, 20, 24, 17));}
+        {Pic_Menu.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(0, 20, 24, 17));}
         private void Pic_Menu_MouseLeave(object sender, EventArgs e)
-        {obnovioPic_Menu.Image.Dispose(); obnovioPic_Menu.Image = null;}
+        {Pic_Menu.Image.Dispose(); Pic_Menu.Image = null;}
         private void Pic_Menu_MouseClick(object sender, MouseEventArgs e)
-        {if (e.Button == MouseButtons.Left){Pic_Menu_Cms.Show(obnovioPic_Menu, e.X, e.Y);}}
+        {if (e.Button == MouseButtons.Left){Pic_Menu_Cms.Show(Pic_Menu, e.X, e.Y);}}
         //退出按钮
         private void Pic_Close_MouseEnter(object sender, EventArgs e)
         {
-            obnovioPic_Close.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(49, 20, 41, 17));
+            Pic_Close.Image = ImgXY.CutImg(Top_Right_Btn, new Rectangle(49, 20, 41, 17));
            
         }
         private void Pic_Close_MouseLeave(object sender, EventArgs e)
-        {obnovioPic_Close.Image.Dispose(); obnovioPic_Close.Image = null;}
+        {Pic_Close.Image.Dispose(); Pic_Close.Image = null;}
         private void Pic_Close_Click(object sender, EventArgs e)
         {
             // Exit closes the forms, which reaches frmMain_FormClosing and ends the process there.
@@ -1644,35 +1644,35 @@ namespace obnoVio
             // Each 25-pixel row of fraMainTab draws the tab strip for one state. Row 54: window
             // tab active. Row 27: first tab active, three tabs. Row 81: first tab active, two
             // tabs. Row 0: game tab active, three tabs. Row 107: game tab active, two tabs.
-            obnovioPic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 54, 122, 25));//首页按钮
-            obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 54, 122, 25));//网页按钮
-            obnovioPic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 54, 122, 25));//窗口按钮
+            Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 54, 122, 25));//首页按钮
+            Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 54, 122, 25));//网页按钮
+            Pic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 54, 122, 25));//窗口按钮
             // Tab_Close columns: x 0 normal and x 13 hover while the window tab is active; x 26
             // normal and x 39 hover while it is not.
             Pic_Win_Close.Image = ImgXY.CutImg(Tab_Close, new Rectangle(0, 0, 12, 12));//窗口关闭按钮
             Pic_Win_Close.Visible = true;
-            obnovioPic_Tab_Win.Visible = true;
+            Pic_Tab_Win.Visible = true;
             WB_Win.Visible = true;
             Pan_Tab_Win.Visible = true;
-            obnovioPan_Tab_Game.Visible = false;
+            Pan_Tab_Game.Visible = false;
             Pan_Tab_Me.Visible = false;
         }
         private void Pic_Tab_Me_Click(object sender, EventArgs e)
         {
-            obnovioPic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 27, 122, 25));//首页按钮
+            Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 27, 122, 25));//首页按钮
             // The strip image depends on whether the third tab is shown, so the row differs
             // between the two branches.
-            if (obnovioPic_Tab_Win.Visible)
+            if (Pic_Tab_Win.Visible)
             {
-                obnovioPic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 27, 122, 25));//窗口按钮
-                obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 27, 122, 25));//网页按钮
+                Pic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 27, 122, 25));//窗口按钮
+                Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 27, 122, 25));//网页按钮
             }
             else
             {
-                obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 81, 122, 25));//网页按钮
+                Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 81, 122, 25));//网页按钮
             }
             Pic_Win_Close.Image = ImgXY.CutImg(Tab_Close, new Rectangle(26, 0, 12, 12));//窗口关闭按钮
-            obnovioPan_Tab_Game.Visible = false;
+            Pan_Tab_Game.Visible = false;
 
             Pan_Tab_Win.Visible = false;
             Pan_Tab_Me.Visible = true;//首页按钮对应项目显示
@@ -1683,18 +1683,18 @@ namespace obnoVio
         }
         private void Pic_Tab_Game_Click_Out()
         {
-            obnovioPic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));//首页按钮
+            Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));//首页按钮
             Pic_Win_Close.Image = ImgXY.CutImg(Tab_Close, new Rectangle(26, 0, 12, 12));//窗口关闭按钮
-            if (obnovioPic_Tab_Win.Visible)
+            if (Pic_Tab_Win.Visible)
             {
-                obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 0, 122, 25));//网页按钮
-                obnovioPic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 0, 122, 25));//窗口按钮
+                Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 0, 122, 25));//网页按钮
+                Pic_Tab_Win.Image = ImgXY.CutImg(fraMainTab, new Rectangle(243, 0, 122, 25));//窗口按钮
             }
             else
             {
-                obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//网页按钮
+                Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//网页按钮
             }
-            obnovioPan_Tab_Game.Visible = true;
+            Pan_Tab_Game.Visible = true;
             Pan_Tab_Me.Visible = false;
             Pan_Tab_Win.Visible = false;//首页按钮对应项目显示
         }
@@ -1726,13 +1726,13 @@ namespace obnoVio
             TimerLabel.Stop();
             // Closing the window tab returns to the game tab, not to the library.
             Pan_GameLabel.Visible = false;
-                obnovioPic_Tab_Me.Image = obnovioPic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));
-                obnovioPic_Tab_Game.Image = obnovioPic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//首页按钮
+                Pic_Tab_Me.Image = Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));
+                Pic_Tab_Game.Image = Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//首页按钮
                 Pic_Win_Close.Visible = false;
                 Pan_Tab_Win.Visible = false;
                 Pan_Tab_Me.Visible = false;
-                obnovioPan_Tab_Game.Visible = true;
-                obnovioPic_Tab_Win.Visible = false;
+                Pan_Tab_Game.Visible = true;
+                Pic_Tab_Win.Visible = false;
             
         }
 
@@ -1747,90 +1747,90 @@ namespace obnoVio
             {
                 // In Game_Button the row at y 0 holds hover images and the row at y 46 holds
                 // selected images.
-                obnovioButton_RM.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));//官方网站
+                Button_RM.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));//官方网站
             }
         }
         private void Button_RM_MouseLeave(object sender, EventArgs e)
         {
             if (Button_RM_i == 0)
             {
-                obnovioButton_RM.Image.Dispose();
-                obnovioButton_RM.Image = null;
+                Button_RM.Image.Dispose();
+                Button_RM.Image = null;
             }
         }
         private void Pic_DJ_MouseEnter(object sender, EventArgs e)
         {
             if (Pic_DJ_i == 0)
             {
-                obnovioPic_DJ.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));
+                Pic_DJ.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));
             }
         }
         private void Pic_DJ_MouseLeave(object sender, EventArgs e)
         {
             if (Pic_DJ_i == 0)
             {
-                obnovioPic_DJ.Image.Dispose();
-                obnovioPic_DJ.Image = null;
+                Pic_DJ.Image.Dispose();
+                Pic_DJ.Image = null;
             }
         }
         private void Pic_WL_MouseEnter(object sender, EventArgs e)
         {
             if (Pic_WL_i == 0)
             {
-                obnovioPic_WL.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));//经典游戏
+                Pic_WL.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 0, 97, 36));//经典游戏
             }
         }
         private void Pic_WL_MouseLeave(object sender, EventArgs e)
         {
             if (Pic_WL_i == 0)
             {
-                obnovioPic_WL.Image.Dispose();
-                obnovioPic_WL.Image = null;
+                Pic_WL.Image.Dispose();
+                Pic_WL.Image = null;
             }
         }
         private void Pic_WY_MouseEnter(object sender, EventArgs e)
         {
             if (Pic_WY_i == 0)
             {
-                obnovioPic_WY.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 0, 97, 36));
+                Pic_WY.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 0, 97, 36));
             }
         }
         private void Pic_WY_MouseLeave(object sender, EventArgs e)
         {
             if (Pic_WY_i == 0)
             {
-                obnovioPic_WY.Image.Dispose();
-                obnovioPic_WY.Image = null;
+                Pic_WY.Image.Dispose();
+                Pic_WY.Image = null;
             }
         }
         private void Pic_ZT_MouseEnter(object sender, EventArgs e)
         {
             if (Pic_ZT_i == 0)
             {
-                obnovioPic_ZT.Image = ImgXY.CutImg(Game_Button, new Rectangle(320, 0, 97, 36));
+                Pic_ZT.Image = ImgXY.CutImg(Game_Button, new Rectangle(320, 0, 97, 36));
             }
         }
         private void Pic_ZT_MouseLeave(object sender, EventArgs e)
         {
             if (Pic_ZT_i == 0)
             {
-                obnovioPic_ZT.Image.Dispose();
-                obnovioPic_ZT.Image = null;
+                Pic_ZT.Image.Dispose();
+                Pic_ZT.Image = null;
             }
         }
         private void Pic_MinGame_MouseEnter(object sender, EventArgs e)
         {
             if (Pic_MinGame_i == 0)
             {
-                obnovioPic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 0, 97, 36));
+                Pic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 0, 97, 36));
             }
         }
         private void Pic_MinGame_MouseLeave(object sender, EventArgs e)
         {
             if (Pic_MinGame_i == 0)
             {
-                obnovioPic_MinGame.Image.Dispose();
-                obnovioPic_MinGame.Image = null;
+                Pic_MinGame.Image.Dispose();
+                Pic_MinGame.Image = null;
             }
 
         }
@@ -2563,7 +2563,7 @@ namespace obnoVio
         private void Button_RM_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioButton_RM.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 46, 97, 36));
+            Button_RM.Image = ImgXY.CutImg(Game_Button, new Rectangle(0, 46, 97, 36));
             Button_RM_i = 1;
             WB_Game.Url = new Uri(Url.RMGame);
 
@@ -2571,35 +2571,35 @@ namespace obnoVio
         private void Pic_MinGame_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioPic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 46, 97, 36));
+            Pic_MinGame.Image = ImgXY.CutImg(Game_Button, new Rectangle(213, 46, 97, 36));
             Pic_MinGame_i = 1;
             WB_Game.Url = new Uri(Url.SmallGame);
         }
         private void Pic_DJ_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioPic_DJ.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
+            Pic_DJ.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
             Pic_DJ_i = 1;
             WB_Game.Url = new Uri(Url.DJGame);
         }
         private void Pic_WL_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioPic_WL.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
+            Pic_WL.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
             Pic_WL_i = 1;
             WB_Game.Url = new Uri(Url.WLGame);
         }
         private void Pic_WY_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioPic_WY.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
+            Pic_WY.Image = ImgXY.CutImg(Game_Button, new Rectangle(106, 46, 97, 36));
             Pic_WY_i = 1;
             WB_Game.Url = new Uri(Url.WYGame);
         }
         private void Pic_ZT_Click(object sender, EventArgs e)
         {
             Pic_Game_Button_HF();
-            obnovioPic_ZT.Image = ImgXY.CutImg(Game_Button, new Rectangle(320, 46, 97, 36));
+            Pic_ZT.Image = ImgXY.CutImg(Game_Button, new Rectangle(320, 46, 97, 36));
             Pic_ZT_i = 1;
             WB_Game.Url = new Uri(Url.ZTGame);
         }
@@ -2609,12 +2609,12 @@ namespace obnoVio
         /// </summary>
         private void Pic_Game_Button_HF()
         {
-            obnovioButton_RM.Image = null;
-            obnovioPic_MinGame.Image = null;
-            obnovioPic_DJ.Image = null;
-            obnovioPic_WL.Image = null;
-            obnovioPic_WY.Image = null;
-            obnovioPic_ZT.Image = null;
+            Button_RM.Image = null;
+            Pic_MinGame.Image = null;
+            Pic_DJ.Image = null;
+            Pic_WL.Image = null;
+            Pic_WY.Image = null;
+            Pic_ZT.Image = null;
             Button_RM_i = 0;
             Pic_DJ_i = 0;
             Pic_WL_i = 0;
@@ -2625,13 +2625,13 @@ namespace obnoVio
          //搜索按钮
         private void Pic_Seach_MouseEnter(object sender, EventArgs e)
         {
-            obnovioPic_Seach.Image = Image.FromFile("Skin/DefaultSkin/Button_Seach.png");
+            Pic_Seach.Image = Image.FromFile("Skin/DefaultSkin/Button_Seach.png");
         }
 
         private void Pic_Seach_MouseLeave(object sender, EventArgs e)
         {
-            obnovioPic_Seach.Image.Dispose();
-            obnovioPic_Seach.Image = null;
+            Pic_Seach.Image.Dispose();
+            Pic_Seach.Image = null;
         }
         private void Pic_Seach_Click(object sender, EventArgs e)
         {//搜索游戏
@@ -2687,25 +2687,25 @@ namespace obnoVio
         private int LVM_SETICONSPACING = 4149;
         private void Pic_Me_All_MouseEnter(object sender, EventArgs e)
         {
-            obnovioPic_Me_All.Image = ImgXY.CutImg(Game_QBSC, new Rectangle(0, 0, 69, 87));//全部游戏
+            Pic_Me_All.Image = ImgXY.CutImg(Game_QBSC, new Rectangle(0, 0, 69, 87));//全部游戏
         }
 
         private void Pic_Me_All_MouseLeave(object sender, EventArgs e)
         {
-            obnovioPic_Me_All.Image = null;
+            Pic_Me_All.Image = null;
         }
         private void Pic_Me_Per_MouseEnter(object sender, EventArgs e)
         {
-            obnovioPic_Me_Per.Image = ImgXY.CutImg(Game_QBSC, new Rectangle(69, 0, 69, 87));//参看收藏的
+            Pic_Me_Per.Image = ImgXY.CutImg(Game_QBSC, new Rectangle(69, 0, 69, 87));//参看收藏的
         }
 
         private void Pic_Me_Per_MouseLeave(object sender, EventArgs e)
         {
-            obnovioPic_Me_Per.Image = null;
+            Pic_Me_Per.Image = null;
         }
         private void Pic_AppBox_MouseEnter(object sender, EventArgs e)
         {
-            if (AppBox_obnovio == "0")
+            if (AppBox_Open == "0")
             {
                 // AppBox columns: x 0 closed, x 24 hover, x 48 open. Hover images apply only while
                 // the box is closed.
@@ -2716,7 +2716,7 @@ namespace obnoVio
 
         private void Pic_AppBox_MouseLeave(object sender, EventArgs e)
         {
-            if (AppBox_obnovio == "0")
+            if (AppBox_Open == "0")
             {
                 Pic_AppBox.Image = ImgXY.CutImg(AppBox, new Rectangle(0, 0, 24, 27));
             }
@@ -2724,7 +2724,7 @@ namespace obnoVio
         private void Pic_AppBox_Click(object sender, EventArgs e)
         {
             // "1" means the box is open, so a second click collapses it.
-            if (AppBox_obnovio == "1")
+            if (AppBox_Open == "1")
             {
                 Pic_AppBox_st();
             }
@@ -2732,10 +2732,10 @@ namespace obnoVio
             {
                 Pic_AppBox.Image = ImgXY.CutImg(AppBox, new Rectangle(48, 0, 24, 27));
                 Pan_AppBox.Visible = true;
-                obnovioPic_Me_Per.Visible = true;
-                obnovioPic_Me_All.Visible = true;
+                Pic_Me_Per.Visible = true;
+                Pic_Me_All.Visible = true;
                 Pic_Me_AppBox.Visible = true;
-                AppBox_obnovio = "1";
+                AppBox_Open = "1";
             }
         }
         /// <summary>
@@ -2745,10 +2745,10 @@ namespace obnoVio
         {
             Pic_AppBox.Image = ImgXY.CutImg(AppBox, new Rectangle(0, 0, 24, 27));
             Pan_AppBox.Visible = false;
-            obnovioPic_Me_Per.Visible = false;
-            obnovioPic_Me_All.Visible = false;
+            Pic_Me_Per.Visible = false;
+            Pic_Me_All.Visible = false;
             Pic_Me_AppBox.Visible = false;
-            AppBox_obnovio = "0";
+            AppBox_Open = "0";
         }
 
         private void Pic_AppBox_Close_MouseEnter(object sender, EventArgs e)

@@ -49,16 +49,16 @@ public class LibraryTests
         Assert.Equal(20, first.Count);
         Assert.Equal("G44", first[0]);
         Assert.Equal("G25", first[19]);
-        Assert.False(Enabled("obnovioListPage"));
-        Assert.True(Enabled("obnovionextPage"));
+        Assert.False(Enabled("ListPage"));
+        Assert.True(Enabled("nextPage"));
 
         app.Click("nextPage_Click");
         Assert.Equal("G24", app.Tiles()[0]);
         Assert.Equal("G05", app.Tiles()[19]);
         app.Click("EndPage_Click");
         Assert.Equal(new[] { "G04", "G03", "G02", "G01", "G00" }, app.Tiles());
-        Assert.False(Enabled("obnovionextPage"));
-        Assert.True(Enabled("obnovioprevPage"));
+        Assert.False(Enabled("nextPage"));
+        Assert.True(Enabled("prevPage"));
         app.Click("prevPage_Click");
         Assert.Equal("G24", app.Tiles()[0]);
         app.Click("prevPage_Click");

@@ -182,18 +182,18 @@ public class WindowsTests
         app.Click("frmIco_DoubleClick");
 
         app.Click("Pic_Tab_Game_Click");
-        Assert.True(Shown("obnovioPan_Tab_Game"));
+        Assert.True(Shown("Pan_Tab_Game"));
         Assert.False(Shown("Pan_Tab_Me"));
         // The window tab opens for a game page or an introduction.
         app.Call("Pan_Win");
         Assert.True(Shown("Pan_Tab_Win"));
         app.Click("Pic_Win_Close_Click");
-        Assert.True(Shown("obnovioPan_Tab_Game"));
+        Assert.True(Shown("Pan_Tab_Game"));
         Assert.False(Shown("Pan_Tab_Win"));
-        Assert.False(Shown("obnovioPic_Tab_Win"));
+        Assert.False(Shown("Pic_Tab_Win"));
         app.Click("Pic_Tab_Me_Click");
         Assert.True(Shown("Pan_Tab_Me"));
-        Assert.False(Shown("obnovioPan_Tab_Game"));
+        Assert.False(Shown("Pan_Tab_Game"));
     }
 
     [Fact]
