@@ -1105,7 +1105,7 @@ namespace obnoVio
             try{
             PageDateBaseMain(); //得到并显示数据库中的数据,生成游戏图标
             }catch(Exception ex){
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             if (_Ini.ReadValue("Install", "UpLoad") == "1")
             {
@@ -1368,7 +1368,7 @@ namespace obnoVio
                             // WebGameSave writes "GameIco.jpg" into that folder and stores the
                             // same name in the row.
                             Bitmap bmp = MakeRice(System.Windows.Forms.Application.StartupPath + "/Games/" + dr["GameName"].ToString() + "/" + dr["GameIco"].ToString(), 10);
-                            ImgList.Images.Add((Image)bmp);//添加图片
+                            ImgList.Images.Add(bmp);//添加图片
                             s[i] = (dr["GameName"].ToString());//赋值
                             t[i] = (dr["ID"].ToString());//赋值
                             i++;//i+
@@ -1626,11 +1626,11 @@ namespace obnoVio
             // The press has captured the mouse. Capture is released so the system can start its
             // own move loop.
             frmMain.ReleaseCapture();  
-            // 0xA1 is WM_NCLBUTTONDOWN and 0x0002 is HTCAPTION, so the press is passed off as one
+            // 0xA1 is WM_NCLBUTTONDOWN; with HTCAPTION the press is passed off as one
             // on a title bar. This lets the borderless window be dragged from any empty area of
             // the form. Only the form's own MouseDown is wired, so presses on child controls do
             // not drag.
-            frmMain.SendMessage(this.Handle, 0xA1, 0x0002, 0); 
+            frmMain.SendMessage(this.Handle, 0xA1, HTCAPTION, 0); 
         }  
         #endregion
 
@@ -1726,8 +1726,8 @@ namespace obnoVio
             TimerLabel.Stop();
             // Closing the window tab returns to the game tab, not to the library.
             Pan_GameLabel.Visible = false;
-                Pic_Tab_Me.Image = Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));
-                Pic_Tab_Game.Image = Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//首页按钮
+                Pic_Tab_Me.Image = ImgXY.CutImg(fraMainTab, new Rectangle(0, 0, 122, 25));
+                Pic_Tab_Game.Image = ImgXY.CutImg(fraMainTab, new Rectangle(121, 107, 122, 25));//首页按钮
                 Pic_Win_Close.Visible = false;
                 Pan_Tab_Win.Visible = false;
                 Pan_Tab_Me.Visible = false;
@@ -2094,12 +2094,12 @@ namespace obnoVio
                         {
                             // A row can exist while its file is gone. In that case the download
                             // dialog runs again.
-                            if (System.IO.File.Exists(Application.StartupPath + @"\Games\" + GameName + @"\" + s[s.Length - 1].ToString()))
+                            if (System.IO.File.Exists(Application.StartupPath + @"\Games\" + GameName + @"\" + s[s.Length - 1]))
                             {
-                                GameSwf = s[s.Length - 1].ToString();
+                                GameSwf = s[s.Length - 1];
                                 Games _Games = new Games();
                                 GamesInfo _GamesInfo = new GamesInfo(_Games.MainInfo);
-                                Introduction = Introductions[Introductions.Length - 1].ToString();
+                                Introduction = Introductions[Introductions.Length - 1];
                                 _GamesInfo(GameName, GameSwf, Introduction);
                                 _Games.Show();
                             }
@@ -2113,8 +2113,8 @@ namespace obnoVio
                                 if (Down.ShowDialog() == DialogResult.OK)
                                 {
                                     PageDateBaseMain();
-                                    GameSwf = s[s.Length - 1].ToString();
-                                    Introduction = Introductions[Introductions.Length - 1].ToString();
+                                    GameSwf = s[s.Length - 1];
+                                    Introduction = Introductions[Introductions.Length - 1];
 
                                     Games _Games = new Games();
                                     GamesInfo _GamesInfo = new GamesInfo(_Games.MainInfo);
@@ -2133,8 +2133,8 @@ namespace obnoVio
                             if (Down.ShowDialog() == DialogResult.OK)
                             {
                                 PageDateBaseMain();
-                                GameSwf = s[s.Length - 1].ToString();
-                                Introduction = Introductions[Introductions.Length - 1].ToString();
+                                GameSwf = s[s.Length - 1];
+                                Introduction = Introductions[Introductions.Length - 1];
 
                                 Games _Games = new Games();
                                 GamesInfo _GamesInfo = new GamesInfo(_Games.MainInfo);
@@ -2251,8 +2251,8 @@ namespace obnoVio
                 if ((myStream = openFileDialog_EXE.OpenFile()) != null)
                 {
                     // The name is taken from the last path segment, with every ".exe" removed.
-                    string[] App_Url = openFileDialog_EXE.FileNames[0].ToString().Split('\\');
-                    AppBox_Save(App_Url[App_Url.Length - 1].ToString().Replace(".exe", ""), openFileDialog_EXE.FileNames[0].ToString());
+                    string[] App_Url = openFileDialog_EXE.FileNames[0].Split('\\');
+                    AppBox_Save(App_Url[App_Url.Length - 1].Replace(".exe", ""), openFileDialog_EXE.FileNames[0]);
                     myStream.Close();
                 }
             }
@@ -2313,8 +2313,8 @@ namespace obnoVio
                         {
                             if ((myStream = openFileDialog_EXE.OpenFile()) != null)
                             {
-                                string[] App_Url = openFileDialog_EXE.FileNames[0].ToString().Split('\\');
-                                AppBox_Save(App_Url[App_Url.Length - 1].ToString().Replace(".exe", ""), openFileDialog_EXE.FileNames[0].ToString());
+                                string[] App_Url = openFileDialog_EXE.FileNames[0].Split('\\');
+                                AppBox_Save(App_Url[App_Url.Length - 1].Replace(".exe", ""), openFileDialog_EXE.FileNames[0]);
                                 myStream.Close();
                             }
                         }
@@ -2529,7 +2529,7 @@ namespace obnoVio
             // key changed in settings takes effect. MainHotkey reads it back from the ini file.
             hotkey.UnregisterHotkeys();//注销快捷键
             Install _Install = new Install();
-            _Install.Owner = (Form)this;//将当前窗口返回到父窗体
+            _Install.Owner = this;//将当前窗口返回到父窗体
             _Install.ShowDialog();
             MainHotkey();
         }
@@ -2841,7 +2841,7 @@ namespace obnoVio
                 if (Type == "8")
                 {
                     Login _Login = new Login();
-                    _Login.Owner = (Form)this;
+                    _Login.Owner = this;
                     if (_Login.ShowDialog() == DialogResult.OK)
                     {
                         WB_Main.Url = new Uri(Url.MainGame);
@@ -2851,7 +2851,7 @@ namespace obnoVio
                 else if (Type == "9")
                 {
                     Regedit _Regedit = new Regedit();
-                    _Regedit.Owner = (Form)this;
+                    _Regedit.Owner = this;
                     _Regedit.ShowDialog();
                     WB_Main.Url = new Uri(Url.MainGame);
                     e.Cancel = true;
@@ -2940,25 +2940,25 @@ namespace obnoVio
             private void Pan_Tab_Me_DragDrop(object sender, DragEventArgs e)
             {
                  // Only the first dropped file is used.
-                 string _WebIco = (((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString());
-                    string[] Soft_Able = _WebIco.Split('\\');
+                 string _FilePath = ((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
+                    string[] Soft_Able = _FilePath.Split('\\');
                     // A shortcut is resolved through Windows Script Host to its target. It is
                     // saved only when the target contains ".exe", and it is named after the
                     // shortcut file with ".exe", ".lnk" and the "快捷方式 到" text removed.
-                    if (((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString().IndexOf(".lnk") > -1)
+                    if (_FilePath.IndexOf(".lnk") > -1)
                     {
                         WshShell shell = new WshShellClass(); //创建WshShell实例 
-                        IWshShortcut link = (IWshShortcut)shell.CreateShortcut(((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString());
+                        IWshShortcut link = (IWshShortcut)shell.CreateShortcut(_FilePath);
                         if (link.TargetPath.IndexOf(".exe") > -1)
                         {
-                            AppBox_Save(Soft_Able[Soft_Able.Length - 1].ToString().Replace(".exe", "").Replace(".lnk","").Replace("快捷方式 到",""), link.TargetPath);
+                            AppBox_Save(Soft_Able[Soft_Able.Length - 1].Replace(".exe", "").Replace(".lnk","").Replace("快捷方式 到",""), link.TargetPath);
                         }
                     }
-                    else if (((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString().IndexOf(".exe") > -1)
+                    else if (_FilePath.IndexOf(".exe") > -1)
                 {
                     // The name is the file name with every ".exe" removed, so "C:\Tools\foo.exe"
                     // becomes "foo".
-                    AppBox_Save(Soft_Able[Soft_Able.Length - 1].ToString().Replace(".exe", ""), ((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString());
+                    AppBox_Save(Soft_Able[Soft_Able.Length - 1].Replace(".exe", ""), _FilePath);
                 }
             }
 
