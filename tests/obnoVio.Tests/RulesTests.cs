@@ -4,7 +4,7 @@ using FrameWork;
 using Starts.Controls;
 using Xunit;
 
-/// <summary>The rules the jobs rest on: the ini file and the skin cut-outs.</summary>
+/// <summary>The rules the main window rests on: the ini file and the skin cut-outs.</summary>
 public class RulesTests
 {
     [Fact]
